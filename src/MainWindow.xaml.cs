@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using C1.WPF.DataGrid;
+using DataGridRowEventArgs = C1.WPF.DataGrid.DataGridRowEventArgs;
 
 namespace ComponentOneDataGridPrintFailureDemo
 {
